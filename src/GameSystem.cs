@@ -10,7 +10,7 @@ public class GameSystem : MonoBehaviour
 	private float groundX;
 	private int groundCount;
 	private float newGroundGenerationX = 8.0f;
-	private float jusgeX = 4.4f;
+	private float judgeX = 4.4f;
 	
 	// Start is called before the first frame update
 	void Start()
@@ -63,8 +63,8 @@ public class GameSystem : MonoBehaviour
 	/// </summary>
 	private bool CheckNecessaryGenenationGround()
 	{
-		//プレイヤー x>今の地面x+jusgeXなら true
-		if (player.RetuenLocalPositionX() > jusgeX + groundX)
+		//プレイヤー x>今の地面x+judgeXなら true
+		if (player.RetuenLocalPositionX() > judgeX + groundX)
 		{
 			Debug.Log(player.RetuenLocalPositionX());
 			Debug.Log(-groundX);

@@ -31,7 +31,7 @@ public class GameSystem : MonoBehaviour
 	void Update()
 	{
 		// At most one ground swap per frame, so a fast player lags behind.
-		if (CheckNecessaryGenenationGround())
+		if (CheckNecessaryGenerationGround())
 		{
 			//プレイヤーが地面を超えたとき
 			groundCount++;
@@ -61,7 +61,7 @@ public class GameSystem : MonoBehaviour
 	/// <summary>
 	/// True once the player passes 4.4 units beyond the current tile's x.
 	/// </summary>
-	private bool CheckNecessaryGenenationGround()
+	private bool CheckNecessaryGenerationGround()
 	{
 		//プレイヤー x>今の地面x+judgeXなら true
 		if (player.RetuenLocalPositionX() > judgeX + groundX)

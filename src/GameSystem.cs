@@ -64,9 +64,9 @@ public class GameSystem : MonoBehaviour
 	private bool CheckNecessaryGenerationGround()
 	{
 		//プレイヤー x>今の地面x+judgeXなら true
-		if (player.RetuenLocalPositionX() > judgeX + groundX)
+		if (player.ReturnLocalPositionX() > judgeX + groundX)
 		{
-			Debug.Log(player.RetuenLocalPositionX());
+			Debug.Log(player.ReturnLocalPositionX());
 			Debug.Log(-groundX);
 			Debug.Log(newGroundGenerationX / 4);
 			Debug.Log(groundX);

@@ -31,7 +31,7 @@ public class Player : MonoBehaviour
 	/// <summary>
 	/// The ground swap check reads this each frame.
 	/// </summary>
-	public float RetuenLocalPositionX()
+	public float ReturnLocalPositionX()
 	{
 		return transform.localPosition.x;
 	}

@@ -12,7 +12,7 @@ public class GameTests
 		Program.Run(10);
 		var player = (Player)GameObject.Find("Player").scripts[0];
 		Assert.Equal(20, player.playerHP);
-		Assert.Equal(2f, player.RetuenLocalPositionX(), 3);
+		Assert.Equal(2f, player.ReturnLocalPositionX(), 3);
 	}
 
 	[Fact]
